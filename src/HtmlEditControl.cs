@@ -409,6 +409,7 @@ namespace ZenriVel.HtmlEdit
          if (disposing)
          {
             components?.Dispose();
+            fontChooser?.Dispose();
          }
          base.Dispose(disposing);
       }
