@@ -50,13 +50,13 @@ namespace ZenriVel.HtmlEdit
          ForeColorButton = Colors.Red;
          BackColorButton = Colors.Yellow;
 
-         var tcdd = new ColorDropDown();
-         var bcdd = new ColorDropDown();
-         tsTextColor.DropDown = tcdd;
-         tsBackColor.DropDown = bcdd;
+         var textColorDropDown = new ColorDropDown();
+         var backColorDropDown = new ColorDropDown();
+         tsTextColor.DropDown = textColorDropDown;
+         tsBackColor.DropDown = backColorDropDown;
 
-         textPalette = tcdd.GetColorPaletteControl();
-         backPalette = bcdd.GetColorPaletteControl();
+         textPalette = textColorDropDown.GetColorPaletteControl();
+         backPalette = backColorDropDown.GetColorPaletteControl();
 
          // Every paste, from the keyboard or from the toolbar, goes through TextBoxPasting, so
          // only plain text ever enters the document.
